@@ -1,0 +1,11 @@
+using UnityEngine;
+
+/// <summary>
+/// Returns to scene 0.
+/// </summary>
+public class btnHome : MonoBehaviour {
+
+	void OnClick(){
+		Application.LoadLevel(0);
+	}
+}
