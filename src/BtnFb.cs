@@ -63,11 +63,10 @@ public class BtnFb : MonoBehaviour {
 
 	void OnClick(){
 		if(!FB.IsLoggedIn){
-			// The login callback starts its own share when login succeeds, and the initComplete
-			// check below can also start one on this same click.
+			// The login callback starts the share once login succeeds.
 			FB.Login("email,publish_actions", LoginCallback);
 		}
-		if(initComplete){
+		else if(initComplete){
 			StartCoroutine(TakeScreenshotAndShare());
 		}
 	}
