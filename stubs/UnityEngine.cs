@@ -340,7 +340,7 @@ namespace UnityEngine {
 	public class AndroidJavaObject {
 		protected readonly string className;
 
-		public AndroidJavaObject (string className, params object[] args) {
+		public AndroidJavaObject (string className) {
 			this.className = className;
 		}
 
