@@ -55,7 +55,7 @@ public static class Player {
 				Engine.Frame();
 			}
 		} else if (words[0] == "show" && words.Length == 1) {
-			foreach (GameObject root in Engine.objects.Where(o => o.transform.parent == null).ToArray()) {
+			foreach (GameObject root in Engine.objects.Where(o => o.transform.parent == null)) {
 				Show(root, "");
 			}
 		} else {
@@ -150,7 +150,7 @@ public static class Player {
 			line += " at " + gameObject.transform.localPosition;
 		}
 		Console.WriteLine(line);
-		foreach (Transform child in gameObject.transform.children.ToArray()) {
+		foreach (Transform child in gameObject.transform.children) {
 			Show(child.gameObject, indent + "  ");
 		}
 	}
