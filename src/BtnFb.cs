@@ -35,6 +35,7 @@ public class BtnFb : MonoBehaviour {
 		tex.ReadPixels( new Rect(0, 0, width, height), 0, 0 );
 		tex.Apply();
 		byte[] screenshot = tex.EncodeToPNG();
+		Destroy(tex);
 		var wwwForm = new WWWForm();
 		wwwForm.AddBinaryData("image", screenshot, "MyCreation.png");
 		FB.API("me/photos", Facebook.HttpMethod.POST, CallbackPicture, wwwForm);
@@ -56,7 +57,10 @@ public class BtnFb : MonoBehaviour {
 	}
 
 	void CallbackPicture(FBResult res){
-		if(res!=null){				
+		if(res!=null && res.Error!=null){
+			Debug.Log("Error Response:\n" + res.Error);
+		}
+		else if(res!=null){				
 			Debug.Log("Picture Posted");
 		}
 	}

@@ -15,7 +15,8 @@ namespace UnityEngine {
 		public string name;
 
 		public static void Destroy (Object obj) {
-			// The scripts destroy only material copies, which the garbage collector frees here.
+			// The scripts destroy only material copies and a screenshot texture, which the garbage
+			// collector frees here.
 		}
 	}
 
