@@ -6,7 +6,7 @@ using UnityEngine;
 /// </summary>
 public class milkHandling : MonoBehaviour {
 	public UISprite milk;
-	private int selectedMilk;
+	private int milkFrame;
 	// Use this for initialization
 	void Start () {
 		if(transform.tag=="milkblend"){
@@ -15,7 +15,7 @@ public class milkHandling : MonoBehaviour {
 			milk.alpha=0;
 		}
 		
-		selectedMilk = 0;
+		milkFrame = 0;
 		milkAnim();
 	}
 	
@@ -37,9 +37,9 @@ public class milkHandling : MonoBehaviour {
 	}
 	
 	void milkAnim(){
-		if(selectedMilk < 6){
+		if(milkFrame < 6){
 			// Shows frames milk_1 to milk_6, 0.4 seconds apart, about 2.4 seconds in all.
-			transform.GetComponent<UITexture>().mainTexture = Resources.Load ("milk/milk_"+(selectedMilk+=1)) as Texture;
+			transform.GetComponent<UITexture>().mainTexture = Resources.Load ("milk/milk_"+(milkFrame+=1)) as Texture;
 			Invoke ("milkAnim", 0.4f);
 		}
 	}
